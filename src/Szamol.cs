@@ -98,7 +98,7 @@ namespace Szamol
         {
             // Whole hours are paid exactly, and leftover minutes are paid pro rata and truncated
             // toward zero; for example 90 minutes at 1000 gives 1000 + 500.
-            return ((munkaido / 60) * oraDij) + (int) (((munkaido % 60) / (double) 60) * oraDij) + (kiszallasok * kiszallasiDij);
+            return ((munkaido / 60) * oraDij) + (munkaido % 60) * oraDij / 60 + (kiszallasok * kiszallasiDij);
         }
     }
 }

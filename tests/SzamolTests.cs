@@ -25,6 +25,7 @@ public class SzamolTests
     public void BerSzamitasFizet()
     {
         Assert.Equal(5325, BerSzamitas(465, 300, 1500, 2));
+        Assert.Equal(355, BerSzamitas(71, 300, 0, 0));
     }
 
     [Fact]
